@@ -6,14 +6,14 @@ namespace PitaraApp.Controls
 {
     public class CustomUniformGrid : UniformGrid
     {
-        public static readonly DependencyProperty ItemHeightProperty =
+        public static readonly DependencyProperty ItemWidthProperty =
             DependencyProperty.Register(nameof(ItemWidth), typeof(double), typeof(CustomUniformGrid));
 
 
         public double ItemWidth
         {
-            get { return (double)GetValue(ItemHeightProperty); }
-            set { SetValue(ItemHeightProperty, value); }
+            get { return (double)GetValue(ItemWidthProperty); }
+            set { SetValue(ItemWidthProperty, value); }
         }
 
         public CustomUniformGrid()
