@@ -21,7 +21,7 @@ namespace Pitara.Services
         {
             // The predicate reads searchText at call time, so later SetFilter calls take effect
             // without replacing Filter.
-            Filter = new Predicate<object>(this.GetFilter);
+            Filter = this.GetFilter;
         }
         
         /// <summary>
