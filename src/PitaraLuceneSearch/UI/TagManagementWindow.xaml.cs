@@ -84,10 +84,10 @@ namespace PitaraLuceneSearch.UI
         /// <summary>
         /// Handles Enter key press in the input textbox
         /// </summary>
-        private void InputTagsTextBox_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)
+        private void InputTagsTextBox_KeyDown(object sender, KeyEventArgs e)
         {
             // Add/Remove on Enter key press
-            if (e.Key == System.Windows.Input.Key.Return && !string.IsNullOrWhiteSpace(InputTagsTextBox.Text))
+            if (e.Key == Key.Return && !string.IsNullOrWhiteSpace(InputTagsTextBox.Text))
             {
                 // Marked handled so Enter is not routed any further once it has confirmed the
                 // dialog.
